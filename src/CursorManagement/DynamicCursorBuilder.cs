@@ -570,7 +570,7 @@ namespace Mibedex.SharedLib.UI.WinForms.CursorManagement
                     {
                         case CursorFactory.EType.Picture:
                             if (BoxShadow & ShowImageBox)
-                                addShadow(fGraphics, new Point(iOffset, 0), new Size(iWidth, iHeight), false);
+                                addShadow(fGraphics, new Point(iOffset, 0), new Size(iWidth - iOffset, iHeight), false);
                             drawImage(fGraphics, iOffset);
                             break;
                         case CursorFactory.EType.Text:
@@ -607,9 +607,6 @@ namespace Mibedex.SharedLib.UI.WinForms.CursorManagement
                             drawText(fGraphics, Convert.ToInt32(_imageBox.Width + 10) + iOffset, 0);
                             break;
                     }//switch
-
-                    // Actually Draw the Image into the Graphics Object
-                    fGraphics.DrawImage(fBitmap, 0, 0);
 
                     // The standard cursor is drawn last, on top of the content, with its top-left
                     // corner at the hot spot.
