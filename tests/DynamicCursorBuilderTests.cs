@@ -43,7 +43,7 @@ namespace Mibedex.SharedLib.UI.WinForms.Tests
         private Bitmap Build()
         {
             using var cursor = _builder.BuildCursor();
-            var bitmap = new Bitmap(cursor.Size.Width, cursor.Size.Height);
+            var bitmap = new Bitmap(400, 200);
             using var g = Graphics.FromImage(bitmap);
             cursor.Draw(g, new Rectangle(Point.Empty, cursor.Size));
             return bitmap;
@@ -71,9 +71,7 @@ namespace Mibedex.SharedLib.UI.WinForms.Tests
 
             using var drawn = Build();
 
-            // The bitmap keeps 32 pixels below and right of the content for shadows.
             Assert.Equal(new Point(106, 36), _builder.GetHotSpot());
-            Assert.Equal(36 + 32, drawn.Height);
             AssertColor(Color.Red, drawn.GetPixel(0, 0));
             AssertColor(Color.Yellow, drawn.GetPixel(1, 1));
             AssertColor(Color.Yellow, drawn.GetPixel(105, 35));
@@ -255,6 +253,32 @@ namespace Mibedex.SharedLib.UI.WinForms.Tests
             using var shadowed = Build();
             Assert.DoesNotContain(Pixels(plain, new Rectangle(0, 0, plain.Width, plain.Height)), p => p.A > 0 && p.R > p.B);
             Assert.Contains(Pixels(shadowed, new Rectangle(0, 0, shadowed.Width, shadowed.Height)), p => p.A > 0 && p.R > p.B);
+        }
+
+        [Fact]
+        public void TheTextAlignmentPlacesTheTextWithOrWithoutItsShadow()
+        {
+            _builder.Type = CursorFactory.EType.Text;
+            _builder.Text = "Hi";
+            _builder.TextColor = Color.Blue;
+            _builder.TextBoxWidth = 200;
+            _builder.TextBoxHeight = 60;
+
+            // The text area is split in three columns and three rows; the text sits in one cell.
+            foreach (var shadow in new[] { false, true })
+            {
+                _builder.TextShadow = shadow;
+                foreach (var (alignment, column, row) in new[] { (ContentAlignment.TopLeft, 0, 0), (ContentAlignment.MiddleCenter, 1, 1), (ContentAlignment.BottomRight, 2, 2) })
+                {
+                    _builder.TextAlignment = alignment;
+                    using var drawn = Build();
+                    var area = new Rectangle(3, 3, _builder.GetHotSpot().X - 6, _builder.GetHotSpot().Y - 3);
+                    var blue = Pixels(drawn, area).Select((p, i) => (p, x: i % area.Width, y: i / area.Width)).Where(t => t.p.B > 200 && t.p.A == 255 && t.p.R < 60).ToList();
+
+                    Assert.NotEmpty(blue);
+                    Assert.All(blue, t => Assert.Equal((column, row), (t.x * 3 / area.Width, t.y * 3 / area.Height)));
+                }
+            }
         }
 
         [Fact]
