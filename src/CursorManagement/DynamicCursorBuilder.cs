@@ -670,7 +670,7 @@ namespace Mibedex.SharedLib.UI.WinForms.CursorManagement
         private Bitmap imageTransp()
         {
             var fImageTransparent = new Bitmap(_image.Width, _image.Height);
-            var iAttr = new ImageAttributes();
+            using var iAttr = new ImageAttributes();
             var cColorMatrix = new ColorMatrix { Matrix33 = Convert.ToSingle(_imageTransparency / 255f) };
 
             iAttr.SetColorMatrix(cColorMatrix);
@@ -697,6 +697,10 @@ namespace Mibedex.SharedLib.UI.WinForms.CursorManagement
 
             _sf.Trimming = StringTrimming.EllipsisCharacter;
             if (TextMultiline)
+            {
+                _sf.FormatFlags = 0;
+            }
+            else
             {
                 _sf.FormatFlags = StringFormatFlags.NoWrap;
             }
@@ -753,14 +757,17 @@ namespace Mibedex.SharedLib.UI.WinForms.CursorManagement
         private void drawImage(Graphics g, int offset)
         {
             if (ShowImageBox)
-                g.FillRectangle(new SolidBrush(Color.FromArgb(_imageBoxTransparency, ImageBoxColor)), offset, 0, Convert.ToInt32(_imageBox.Width) + 4, Convert.ToInt32(_imageBox.Height) + 4);
+                using (var boxBrush = new SolidBrush(Color.FromArgb(_imageBoxTransparency, ImageBoxColor)))
+                    g.FillRectangle(boxBrush, offset, 0, Convert.ToInt32(_imageBox.Width) + 4, Convert.ToInt32(_imageBox.Height) + 4);
 
             if (_image is not null)
-                g.DrawImage(imageTransp(), offset + 2, 2, Convert.ToInt32(_imageBox.Width), Convert.ToInt32(_imageBox.Height));
+                using (var fImage = imageTransp())
+                    g.DrawImage(fImage, offset + 2, 2, Convert.ToInt32(_imageBox.Width), Convert.ToInt32(_imageBox.Height));
 
             // The border is drawn after the picture so it stays on top of it.
             if (ShowImageBox)
-                g.DrawRectangle(new Pen(ImageBorderColor), offset, 0, Convert.ToInt32(_imageBox.Width) + 4, Convert.ToInt32(_imageBox.Height) + 4);
+                using (var boxPen = new Pen(ImageBorderColor))
+                    g.DrawRectangle(boxPen, offset, 0, Convert.ToInt32(_imageBox.Width) + 4, Convert.ToInt32(_imageBox.Height) + 4);
         }
 
         private void drawTextBox(Graphics g, int ptX, int ptY)
@@ -769,8 +776,9 @@ namespace Mibedex.SharedLib.UI.WinForms.CursorManagement
             boxPen.Alignment = PenAlignment.Inset;
             // The box is 6 pixels larger than the text area, and drawText places the text 3 pixels
             // in from the box corner.
-            g.FillRectangle(new SolidBrush(Color.FromArgb(Convert.ToInt32(_textBoxTransparency), TextBoxColor)), new Rectangle(ptX, ptY, Convert.ToInt32(_textBoxArea.Width + 6), Convert.ToInt32(_textBoxArea.Height + 6)));
-            g.DrawRectangle(new Pen(TextBorderColor), new Rectangle(ptX, ptY, Convert.ToInt32(_textBoxArea.Width + 6), Convert.ToInt32(_textBoxArea.Height + 6)));
+            using var boxBrush = new SolidBrush(Color.FromArgb(Convert.ToInt32(_textBoxTransparency), TextBoxColor));
+            g.FillRectangle(boxBrush, new Rectangle(ptX, ptY, Convert.ToInt32(_textBoxArea.Width + 6), Convert.ToInt32(_textBoxArea.Height + 6)));
+            g.DrawRectangle(boxPen, new Rectangle(ptX, ptY, Convert.ToInt32(_textBoxArea.Width + 6), Convert.ToInt32(_textBoxArea.Height + 6)));
         }
 
         private void drawText(Graphics g, int ptX, int ptY)
@@ -783,9 +791,11 @@ namespace Mibedex.SharedLib.UI.WinForms.CursorManagement
                 // The Linear fade runs from the full TextColor to transparent, left to right
                 // across the text area. It replaces the solid brush, so the text transparency
                 // percentage does not apply.
+                textBrush.Dispose();
                 textBrush = new LinearGradientBrush(new Rectangle(ptX + 3, ptY + 3, Convert.ToInt32(_textBoxArea.Width), Convert.ToInt32(_textBoxArea.Height + 3)), TextColor, Color.Transparent, LinearGradientMode.Horizontal);
                 // The shadow gradient is anchored at the origin, not at ptX and ptY, so its fade
                 // position does not follow the text box.
+                textShadowBrush.Dispose();
                 textShadowBrush = new LinearGradientBrush(new Rectangle(0, 0, Convert.ToInt32(_textBoxArea.Width), Convert.ToInt32(_textBoxArea.Height + 3)), Color.FromArgb(TextShadower.ShadowTransp, TextShadowColor), Color.Transparent, LinearGradientMode.Horizontal);
             }
             else if (TextFade == CursorFactory.ETextFade.Path)
@@ -794,6 +804,7 @@ namespace Mibedex.SharedLib.UI.WinForms.CursorManagement
                 gPath.AddRectangle(new Rectangle(ptX + 3, ptY + 3, Convert.ToInt32(_textBoxArea.Width), Convert.ToInt32(_textBoxArea.Height + 3)));
                 // The Path fade is opaque TextColor at the centre and transparent at the
                 // rectangle's edges.
+                textBrush.Dispose();
                 textBrush = new PathGradientBrush(gPath);
                 ((PathGradientBrush)textBrush).CenterColor = TextColor;
                 ((PathGradientBrush)textBrush).SurroundColors = new[] { Color.Transparent };
@@ -802,6 +813,7 @@ namespace Mibedex.SharedLib.UI.WinForms.CursorManagement
                 // rectangle is added.
                 gPath.Reset();
                 gPath.AddRectangle(new Rectangle(0, 0, Convert.ToInt32(_textBoxArea.Width), Convert.ToInt32(_textBoxArea.Height + 3)));
+                textShadowBrush.Dispose();
                 textShadowBrush = new PathGradientBrush(gPath);
                 ((PathGradientBrush)textShadowBrush).CenterColor = Color.FromArgb(TextShadower.ShadowTransp, TextShadowColor);
                 ((PathGradientBrush)textShadowBrush).SurroundColors = new[] { Color.Transparent };
@@ -867,6 +879,7 @@ namespace Mibedex.SharedLib.UI.WinForms.CursorManagement
             brDark = new LinearGradientBrush(new RectangleF(ShadowPt.X + mainSize.Width - 1, ShadowPt.Y + 5, 6, mainSize.Height), Color.Black, Color.Transparent, LinearGradientMode.Horizontal);
 
             g.FillPath(brDark, pathRight);
+            brDark.Dispose();
 
             pathRight.Reset();
             pPts = new[] {
