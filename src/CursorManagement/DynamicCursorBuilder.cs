@@ -538,21 +538,21 @@ namespace Mibedex.SharedLib.UI.WinForms.CursorManagement
             switch (Type)
             {
                 case CursorFactory.EType.Picture:
-                    iWidth = Convert.ToInt32(_imageBox.Width + 5 + iOffset);
-                    iHeight = Convert.ToInt32(_imageBox.Height + 5);
+                    iWidth = _imageBox.Width + 5 + iOffset;
+                    iHeight = _imageBox.Height + 5;
                     break;
                 case CursorFactory.EType.Text:
-                    iWidth = Convert.ToInt32(_textBoxArea.Width + 6 + iOffset);
-                    iHeight = Convert.ToInt32(_textBoxArea.Height + 6);
+                    iWidth = _textBoxArea.Width + 6 + iOffset;
+                    iHeight = _textBoxArea.Height + 6;
                     break;
                 case CursorFactory.EType.Both:
                     // The 16 pixels cover the +4 image box frame, the gap up to the text box at
                     // image width + 10, and the text box's +6 frame. For example, an image width
                     // of 19, a text width of 60 and an offset of 36 give 19 + 60 + 16 + 36 = 131.
-                    iWidth = Convert.ToInt32(_imageBox.Width + _textBoxArea.Width + 16 + iOffset);
+                    iWidth = _imageBox.Width + _textBoxArea.Width + 16 + iOffset;
                     // Each box is 6 pixels taller than its content area, so the taller of the two
                     // sets the height.
-                    iHeight = Convert.ToInt32(Math.Max((_imageBox.Height + 6), (_textBoxArea.Height + 6)));
+                    iHeight = Math.Max(_imageBox.Height + 6, _textBoxArea.Height + 6);
                     break;
             }
 
@@ -588,7 +588,7 @@ namespace Mibedex.SharedLib.UI.WinForms.CursorManagement
                         case CursorFactory.EType.Both:
                             if (BoxShadow & ShowImageBox)
                                 // add shadow 
-                                addShadow(fGraphics, new Point(iOffset, 0), new Size(Convert.ToInt32(_imageBox.Width + 5), Convert.ToInt32(_imageBox.Height + 4)), false);
+                                addShadow(fGraphics, new Point(iOffset, 0), new Size(_imageBox.Width + 5, _imageBox.Height + 4), false);
 
                             drawImage(fGraphics, iOffset);
 
@@ -601,10 +601,10 @@ namespace Mibedex.SharedLib.UI.WinForms.CursorManagement
                                 // The text box starts 10 pixels right of the image box's left edge
                                 // plus the image width. That is past the image box's 4 pixel frame
                                 // and its 5 pixel shadow.
-                                drawTextBox(fGraphics, Convert.ToInt32(_imageBox.Width + 10) + iOffset, 0);
+                                drawTextBox(fGraphics, _imageBox.Width + 10 + iOffset, 0);
                             }
 
-                            drawText(fGraphics, Convert.ToInt32(_imageBox.Width + 10) + iOffset, 0);
+                            drawText(fGraphics, _imageBox.Width + 10 + iOffset, 0);
                             break;
                     }//switch
 
@@ -634,7 +634,7 @@ namespace Mibedex.SharedLib.UI.WinForms.CursorManagement
             switch (ContentAlignment)
             {
                 case ContentAlignment.BottomCenter:
-                    _hotSpotPt = new Point(Convert.ToInt32(cWidth / 2), cHeight);
+                    _hotSpotPt = new Point(cWidth / 2, cHeight);
                     break;
                 case ContentAlignment.BottomLeft:
                     _hotSpotPt = new Point(0, cHeight);
@@ -643,16 +643,16 @@ namespace Mibedex.SharedLib.UI.WinForms.CursorManagement
                     _hotSpotPt = new Point(cWidth, cHeight);
                     break;
                 case ContentAlignment.MiddleCenter:
-                    _hotSpotPt = new Point(Convert.ToInt32(cWidth / 2), Convert.ToInt32(cHeight / 2));
+                    _hotSpotPt = new Point(cWidth / 2, cHeight / 2);
                     break;
                 case ContentAlignment.MiddleLeft:
-                    _hotSpotPt = new Point(0, Convert.ToInt32(cHeight / 2));
+                    _hotSpotPt = new Point(0, cHeight / 2);
                     break;
                 case ContentAlignment.MiddleRight:
-                    _hotSpotPt = new Point(cWidth, Convert.ToInt32(cHeight / 2));
+                    _hotSpotPt = new Point(cWidth, cHeight / 2);
                     break;
                 case ContentAlignment.TopCenter:
-                    _hotSpotPt = new Point(Convert.ToInt32(cWidth / 2), 0);
+                    _hotSpotPt = new Point(cWidth / 2, 0);
                     break;
                 case ContentAlignment.TopLeft:
                     _hotSpotPt = new Point(0, 0);
@@ -671,7 +671,7 @@ namespace Mibedex.SharedLib.UI.WinForms.CursorManagement
         {
             var fImageTransparent = new Bitmap(_image.Width, _image.Height);
             using var iAttr = new ImageAttributes();
-            var cColorMatrix = new ColorMatrix { Matrix33 = Convert.ToSingle(_imageTransparency / 255f) };
+            var cColorMatrix = new ColorMatrix { Matrix33 = _imageTransparency / 255f };
 
             iAttr.SetColorMatrix(cColorMatrix);
 
@@ -713,7 +713,7 @@ namespace Mibedex.SharedLib.UI.WinForms.CursorManagement
                     // Only the Height auto-fit wraps the measurement at the set box width. The
                     // other modes measure unwrapped text.
                     if (TextAutoFit == CursorFactory.ETextAutoFit.Height)
-                        iHeight = Convert.ToInt32(graphics.MeasureString(Text, Font, Convert.ToInt32(_textBox.Width)).Height);
+                        iHeight = Convert.ToInt32(graphics.MeasureString(Text, Font, _textBox.Width).Height);
                     else
                         iHeight = Convert.ToInt32(graphics.MeasureString(Text, Font).Height);
                 }
@@ -758,16 +758,16 @@ namespace Mibedex.SharedLib.UI.WinForms.CursorManagement
         {
             if (ShowImageBox)
                 using (var boxBrush = new SolidBrush(Color.FromArgb(_imageBoxTransparency, ImageBoxColor)))
-                    g.FillRectangle(boxBrush, offset, 0, Convert.ToInt32(_imageBox.Width) + 4, Convert.ToInt32(_imageBox.Height) + 4);
+                    g.FillRectangle(boxBrush, offset, 0, _imageBox.Width + 4, _imageBox.Height + 4);
 
             if (_image is not null)
                 using (var fImage = imageTransp())
-                    g.DrawImage(fImage, offset + 2, 2, Convert.ToInt32(_imageBox.Width), Convert.ToInt32(_imageBox.Height));
+                    g.DrawImage(fImage, offset + 2, 2, _imageBox.Width, _imageBox.Height);
 
             // The border is drawn after the picture so it stays on top of it.
             if (ShowImageBox)
                 using (var boxPen = new Pen(ImageBorderColor))
-                    g.DrawRectangle(boxPen, offset, 0, Convert.ToInt32(_imageBox.Width) + 4, Convert.ToInt32(_imageBox.Height) + 4);
+                    g.DrawRectangle(boxPen, offset, 0, _imageBox.Width + 4, _imageBox.Height + 4);
         }
 
         private void drawTextBox(Graphics g, int ptX, int ptY)
@@ -776,14 +776,14 @@ namespace Mibedex.SharedLib.UI.WinForms.CursorManagement
             boxPen.Alignment = PenAlignment.Inset;
             // The box is 6 pixels larger than the text area, and drawText places the text 3 pixels
             // in from the box corner.
-            using var boxBrush = new SolidBrush(Color.FromArgb(Convert.ToInt32(_textBoxTransparency), TextBoxColor));
-            g.FillRectangle(boxBrush, new Rectangle(ptX, ptY, Convert.ToInt32(_textBoxArea.Width + 6), Convert.ToInt32(_textBoxArea.Height + 6)));
-            g.DrawRectangle(boxPen, new Rectangle(ptX, ptY, Convert.ToInt32(_textBoxArea.Width + 6), Convert.ToInt32(_textBoxArea.Height + 6)));
+            using var boxBrush = new SolidBrush(Color.FromArgb(_textBoxTransparency, TextBoxColor));
+            g.FillRectangle(boxBrush, new Rectangle(ptX, ptY, _textBoxArea.Width + 6, _textBoxArea.Height + 6));
+            g.DrawRectangle(boxPen, new Rectangle(ptX, ptY, _textBoxArea.Width + 6, _textBoxArea.Height + 6));
         }
 
         private void drawText(Graphics g, int ptX, int ptY)
         {
-            Brush textBrush = new SolidBrush(Color.FromArgb(Convert.ToInt32(_textTransparency), TextColor));
+            Brush textBrush = new SolidBrush(Color.FromArgb(_textTransparency, TextColor));
             Brush textShadowBrush = new SolidBrush(Color.FromArgb(TextShadower.ShadowTransp, TextShadowColor));
 
             if (TextFade == CursorFactory.ETextFade.Linear)
@@ -792,16 +792,16 @@ namespace Mibedex.SharedLib.UI.WinForms.CursorManagement
                 // across the text area. It replaces the solid brush, so the text transparency
                 // percentage does not apply.
                 textBrush.Dispose();
-                textBrush = new LinearGradientBrush(new Rectangle(ptX + 3, ptY + 3, Convert.ToInt32(_textBoxArea.Width), Convert.ToInt32(_textBoxArea.Height + 3)), TextColor, Color.Transparent, LinearGradientMode.Horizontal);
+                textBrush = new LinearGradientBrush(new Rectangle(ptX + 3, ptY + 3, _textBoxArea.Width, _textBoxArea.Height + 3), TextColor, Color.Transparent, LinearGradientMode.Horizontal);
                 // The shadow gradient is anchored at the origin, not at ptX and ptY, so its fade
                 // position does not follow the text box.
                 textShadowBrush.Dispose();
-                textShadowBrush = new LinearGradientBrush(new Rectangle(0, 0, Convert.ToInt32(_textBoxArea.Width), Convert.ToInt32(_textBoxArea.Height + 3)), Color.FromArgb(TextShadower.ShadowTransp, TextShadowColor), Color.Transparent, LinearGradientMode.Horizontal);
+                textShadowBrush = new LinearGradientBrush(new Rectangle(0, 0, _textBoxArea.Width, _textBoxArea.Height + 3), Color.FromArgb(TextShadower.ShadowTransp, TextShadowColor), Color.Transparent, LinearGradientMode.Horizontal);
             }
             else if (TextFade == CursorFactory.ETextFade.Path)
             {
                 var gPath = new GraphicsPath();
-                gPath.AddRectangle(new Rectangle(ptX + 3, ptY + 3, Convert.ToInt32(_textBoxArea.Width), Convert.ToInt32(_textBoxArea.Height + 3)));
+                gPath.AddRectangle(new Rectangle(ptX + 3, ptY + 3, _textBoxArea.Width, _textBoxArea.Height + 3));
                 // The Path fade is opaque TextColor at the centre and transparent at the
                 // rectangle's edges.
                 textBrush.Dispose();
@@ -812,7 +812,7 @@ namespace Mibedex.SharedLib.UI.WinForms.CursorManagement
                 // The path is reused for the shadow brush, so it must be reset before the second
                 // rectangle is added.
                 gPath.Reset();
-                gPath.AddRectangle(new Rectangle(0, 0, Convert.ToInt32(_textBoxArea.Width), Convert.ToInt32(_textBoxArea.Height + 3)));
+                gPath.AddRectangle(new Rectangle(0, 0, _textBoxArea.Width, _textBoxArea.Height + 3));
                 textShadowBrush.Dispose();
                 textShadowBrush = new PathGradientBrush(gPath);
                 ((PathGradientBrush)textShadowBrush).CenterColor = Color.FromArgb(TextShadower.ShadowTransp, TextShadowColor);
@@ -832,12 +832,12 @@ namespace Mibedex.SharedLib.UI.WinForms.CursorManagement
                 TextShadower.ShadowBrush = textShadowBrush;
                 TextShadower.Alignment = _textAlignment;
 
-                TextShadower.ShadowTheText(g, new Rectangle(ptX + 3, ptY + 3, Convert.ToInt32(_textBoxArea.Width), Convert.ToInt32(_textBoxArea.Height + 3)), Text);
+                TextShadower.ShadowTheText(g, new Rectangle(ptX + 3, ptY + 3, _textBoxArea.Width, _textBoxArea.Height + 3), Text);
             }
             else
             {
                 g.TextRenderingHint = TextRenderingHint.AntiAlias;
-                g.DrawString(Text, Font, textBrush, new Rectangle(ptX + 3, ptY + 3, Convert.ToInt32(_textBoxArea.Width), Convert.ToInt32(_textBoxArea.Height + 3)), _sf);
+                g.DrawString(Text, Font, textBrush, new Rectangle(ptX + 3, ptY + 3, _textBoxArea.Width, _textBoxArea.Height + 3), _sf);
             }
 
             textBrush.Dispose();
