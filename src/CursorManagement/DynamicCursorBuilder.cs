@@ -855,8 +855,7 @@ namespace Mibedex.SharedLib.UI.WinForms.CursorManagement
         /// </summary>
         private void addShadow(Graphics g, Point ShadowPt, Size BoxToShadow, bool UseTextBuffer)
         {
-            var brDark = default(LinearGradientBrush);
-            var pathRight = new GraphicsPath();
+            var shadowPath = new GraphicsPath();
 
             //determine size of shadow
             Size mainSize;
@@ -874,26 +873,26 @@ namespace Mibedex.SharedLib.UI.WinForms.CursorManagement
                 new Point(ShadowPt.X + mainSize.Width + 5, ShadowPt.Y + mainSize.Height + 5),
                 new Point(ShadowPt.X + mainSize.Width, ShadowPt.Y + mainSize.Height)
             };
-            pathRight.AddLines(pPts);
+            shadowPath.AddLines(pPts);
 
-            brDark = new LinearGradientBrush(new RectangleF(ShadowPt.X + mainSize.Width - 1, ShadowPt.Y + 5, 6, mainSize.Height), Color.Black, Color.Transparent, LinearGradientMode.Horizontal);
+            var brDark = new LinearGradientBrush(new RectangleF(ShadowPt.X + mainSize.Width - 1, ShadowPt.Y + 5, 6, mainSize.Height), Color.Black, Color.Transparent, LinearGradientMode.Horizontal);
 
-            g.FillPath(brDark, pathRight);
+            g.FillPath(brDark, shadowPath);
             brDark.Dispose();
 
-            pathRight.Reset();
+            shadowPath.Reset();
             pPts = new[] {
                 new Point(ShadowPt.X + 5, ShadowPt.Y + mainSize.Height),
                 new Point(ShadowPt.X + mainSize.Width, ShadowPt.Y + mainSize.Height),
                 new Point(ShadowPt.X + mainSize.Width + 5, ShadowPt.Y + mainSize.Height + 5),
                 new Point(ShadowPt.X + 5, ShadowPt.Y + mainSize.Height + 5) };
-            pathRight.AddLines(pPts);
+            shadowPath.AddLines(pPts);
 
             brDark = new LinearGradientBrush(new RectangleF(ShadowPt.X + 5, ShadowPt.Y + mainSize.Height + 5, mainSize.Width, 6), Color.Black, Color.Transparent, LinearGradientMode.Vertical);
 
-            g.FillPath(brDark, pathRight);
+            g.FillPath(brDark, shadowPath);
             brDark.Dispose();
-            pathRight.Dispose();
+            shadowPath.Dispose();
         }
 
     }
